@@ -79,7 +79,9 @@ namespace ComSystem.Drivers.GEF_SNPX {
 			if(pControl == null) {
 				return null;
 			}
-			return pControl.GetSummary();
+			string strSummary = pControl.GetSummary();
+			pControl.Dispose();
+			return strSummary;
 		}
 
 		/// <summary>

@@ -63,7 +63,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 			DDX_Radio(bSave, "rdFlowXONXOFF", string.Format("[sio],{0}", "flow"), "2");
 			DDX_Radio(bSave, "rdFlowEr", string.Format("[sio],{0}", "flow"), "4");
 			NumericUpDown udTimeout = (NumericUpDown)ControlGet("udTimeout");
-			if(udTimeout.Text.Length < 4) {
+			if(udTimeout.Text.Length > 0 && udTimeout.Text.Length < 4) {
 				uint nValue = uint.Parse(udTimeout.Text);
 				if(bSave && (nValue < 1 || nValue > 127)) {
 					udTimeout.Text = decTimeoutOldVal.ToString();
@@ -77,7 +77,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 			DDX_Text(bSave, udTimeout, string.Format("[sio],{0}", "timeout"));
 			decTimeoutOldVal = udTimeout.Value;
 			NumericUpDown udRetry = (NumericUpDown)ControlGet("udRetry");
-			if(udRetry.Text.Length < 4) {
+			if(udRetry.Text.Length > 0 && udRetry.Text.Length < 4) {
 				uint nValue = uint.Parse(udRetry.Text);
 				if(bSave && (nValue < 0 || nValue > 255)) {
 					udRetry.Text = decRetryOldVal.ToString();
@@ -91,7 +91,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 			DDX_Text(bSave, udRetry, string.Format("[sio],{0}", "retry"));
 			decRetryOldVal = udRetry.Value;
 			NumericUpDown udTxWait = (NumericUpDown)ControlGet("udTxWait");
-			if(udTxWait.Text.Length < 4) {
+			if(udTxWait.Text.Length > 0 && udTxWait.Text.Length < 4) {
 				uint nValue = uint.Parse(udTxWait.Text);
 				if(bSave && (nValue < 0 || nValue > 255)) {
 					udTxWait.Text = decTxWaitOldVal.ToString();

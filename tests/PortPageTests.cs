@@ -48,17 +48,22 @@ namespace ComSystem.Drivers.GEF_SNPX.Tests {
 		}
 
 		[Fact]
-		public void AnOutOfRangeTimeoutIsPutBackToTheLastAcceptedValue() {
+		public void AnOutOfRangeOrClearedFieldIsPutBackToTheLastAcceptedValue() {
 			DriverControl pPage = Pages.Open(42, "guiportsio");
 			NumericUpDown udTimeout = Pages.Get<NumericUpDown>(pPage, "udTimeout");
 			pPage.DriverAPIs["[sio],timeout"] = "10";
 			pPage.DoDataExchange(false);
-			foreach(string strBad in new string[] { "200", "1000" }) {
+			foreach(string strBad in new string[] { "200", "1000", "" }) {
 				udTimeout.Text = strBad;
 				pPage.DoDataExchange(true);
 				Assert.Equal("10", pPage.DriverAPIs["[sio],timeout"]);
 				Assert.Equal(10m, udTimeout.Value);
 			}
+			Pages.Get<NumericUpDown>(pPage, "udRetry").Text = "";
+			Pages.Get<NumericUpDown>(pPage, "udTxWait").Text = "";
+			pPage.DoDataExchange(true);
+			Assert.Equal("2", pPage.DriverAPIs["[sio],retry"]);
+			Assert.Equal("0", pPage.DriverAPIs["[sio],txwait"]);
 		}
 
 		[Fact]
