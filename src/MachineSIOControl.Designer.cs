@@ -133,7 +133,7 @@ namespace ComSystem.Drivers.GEF_SNPX
             this.tbSNPID.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("tbSNPID.TextAlign")));
             this.tbSNPID.Visible = ((bool)(resources.GetObject("tbSNPID.Visible")));
             this.tbSNPID.WordWrap = ((bool)(resources.GetObject("tbSNPID.WordWrap")));
-            this.tbSNPID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSNPID_TextChanged);
+            this.tbSNPID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSNPID_KeyDown);
             // 
             // cbSeriesUpdate
             // 

@@ -143,7 +143,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 				cbSeriesUpdate.Checked = true;
 			}
 		}
-        private void tbSNPID_TextChanged(object sender, KeyEventArgs e) {
+        private void tbSNPID_KeyDown(object sender, KeyEventArgs e) {
 			int nOldModel = int.Parse(m_api[string.Format("[node],{0}", "model")].ToString());
 			// With model 0, Shift together with the Alt (Menu) key shows the series-update
 			// checkbox and moves the Default button to the bottom-right corner.
