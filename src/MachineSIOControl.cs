@@ -149,8 +149,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 			// checkbox and moves the Default button to the bottom-right corner.
 			if(((Control.ModifierKeys & Keys.Shift) != 0) && e.KeyCode == Keys.Menu && nOldModel == 0) {
 				ControlShow("cbSeriesUpdate", true);
-				Point outputDisplayPoint = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
-				bnDefault.Location = outputDisplayPoint;
+				bnDefault.Location = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
 			}
 		}
 	}

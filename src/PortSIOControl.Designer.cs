@@ -34,8 +34,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
             this.ControlEnable("panel2", false);
             this.ControlEnable("lbLength", false);
             Button bnDefault = (Button)ControlGet("bnDefault");
-            Point outputDisplayPoint = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
-            bnDefault.Location = outputDisplayPoint;
+            bnDefault.Location = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
         }
 
 		/// <summary>
