@@ -62,7 +62,7 @@ namespace ComSystem.Drivers.GEF_SNPX {
 					bError = true;
 				}
 				else {
-					char[] strdata = tbSNPID.Text.ToString().ToCharArray();
+					char[] strdata = tbSNPID.Text.ToCharArray();
 					for(uint i = 0; i < 7; i++) {
 						if(i < nLen) {
 							if((strdata[i] >= '0' && strdata[i] <= '9') || (strdata[i] >= 'a' && strdata[i] <= 'z') || (strdata[i] >= 'A' && strdata[i] <= 'Z') || (strdata[i] == '_')) {
